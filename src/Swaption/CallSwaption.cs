@@ -21,7 +21,7 @@ namespace QuantShorts.Swaption
 
             // alpha comes from CalcVariables, so that call must stay first. The result is
             // discounted over the expiry T, not over the tenor t.
-            return alpha * Math.Exp(-1 * r * T) * ( K*MathExtensions.CumulativeNormal(-1 * d2) - F * MathExtensions.CumulativeNormal(d1));
+            return alpha * Math.Exp(-1 * r * T) * ( K*MathExtensions.CumulativeNormal(-1 * d2) - F * MathExtensions.CumulativeNormal(-1 * d1));
         }
 
     }
