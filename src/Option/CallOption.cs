@@ -44,7 +44,7 @@ namespace QuantShorts.Option
             calcD(s);
 
             return -1.0 * Math.Exp((b - r) * T) * s * MathExtensions.Normal(d1) * sig
-                    / (2.0 * Math.Sqrt(T)) - r * K * Math.Exp((b - r) * T)
+                    / (2.0 * Math.Sqrt(T)) - r * K * Math.Exp(-r * T)
                     * MathExtensions.CumulativeNormal(d2) - (b - r)
                     * s * Math.Exp((b - r) * T) * MathExtensions.CumulativeNormal(d1);
         }
@@ -53,7 +53,7 @@ namespace QuantShorts.Option
         {
             calcD(s);
 
-            return K * T * Math.Exp((b - r) * T) * MathExtensions.CumulativeNormal(d2);
+            return K * T * Math.Exp(-r * T) * MathExtensions.CumulativeNormal(d2);
         }
 
         public override double Charm(double s)
@@ -62,7 +62,7 @@ namespace QuantShorts.Option
 
             // This shares its density term with the put Charm, so only the CDF part differs
             // between the two.
-            return -1.0 * (b - r) * Math.Exp((b - r) * T) * MathExtensions.CumulativeNormal(d1) - Math.Exp((b - r) * T) * MathExtensions.Normal(d1) * ((2.0 * b * T - d2 * sig * T) / (2.0 * sig * Math.Pow(T, 1.5)));
+            return -1.0 * (b - r) * Math.Exp((b - r) * T) * MathExtensions.CumulativeNormal(d1) - Math.Exp((b - r) * T) * MathExtensions.Normal(d1) * ((2.0 * b * T - d2 * sig * Math.Sqrt(T)) / (2.0 * sig * Math.Pow(T, 1.5)));
         }
     }
 }

@@ -39,7 +39,7 @@ namespace QuantShorts.Option
             calcD(s);
 
             return -1.0 * Math.Exp((b - r) * T) * s * MathExtensions.Normal(d1) * sig
-                    / (2.0 * Math.Sqrt(T)) + r * K * Math.Exp((b - r) * T)
+                    / (2.0 * Math.Sqrt(T)) + r * K * Math.Exp(-r * T)
                     * MathExtensions.CumulativeNormal(-1.0 * d2) + (b - r)
                     * s * Math.Exp((b - r) * T) * MathExtensions.CumulativeNormal(-1.0 * d1);
         }
@@ -50,14 +50,14 @@ namespace QuantShorts.Option
 
             // The sign is the opposite of the call's, and the put uses N(-d2) where the call uses
             // N(d2).
-            return -1.0 * K * T * Math.Exp((b - r) * T) * MathExtensions.CumulativeNormal(-1.0 * d2);
+            return -1.0 * K * T * Math.Exp(-r * T) * MathExtensions.CumulativeNormal(-1.0 * d2);
         }
 
         public override double Charm(double s)
         {
             calcD(s);
 
-            return (b - r) * Math.Exp((b - r) * T) * MathExtensions.CumulativeNormal(-1.0 * d1) - Math.Exp((b - r) * T) * MathExtensions.Normal(d1) * ((2.0 * b * T - d2 * sig * T) / (2.0 * sig * Math.Pow(T, 1.5)));
+            return (b - r) * Math.Exp((b - r) * T) * MathExtensions.CumulativeNormal(-1.0 * d1) - Math.Exp((b - r) * T) * MathExtensions.Normal(d1) * ((2.0 * b * T - d2 * sig * Math.Sqrt(T)) / (2.0 * sig * Math.Pow(T, 1.5)));
         }
     }
 }
