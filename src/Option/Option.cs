@@ -97,9 +97,9 @@ namespace QuantShorts.Option
         /// </summary>
         protected void calcD(double s)
         {
-            double sigsqrt = (sig * Math.Sqrt(T));
+            double sigsqrt = sig * Math.Sqrt(T);
 
-            d1 = (Math.Log(s / K) + ( (b) + ( (Math.Pow(sig, 2)) * 5e-1 ) ) * T) / sigsqrt;
+            d1 = (Math.Log(s / K) + (b + Math.Pow(sig, 2) * 0.5) * T) / sigsqrt;
             d2 = d1 - sigsqrt;
         }
     }
